@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves the up gollum, with its head and fists, along x while "a" or "d" is held.
+/// </summary>
+public class movementGUp : MonoBehaviour {
+
+    public float speed; // How far the gollum moves each frame (gollumPartConnector adds the name's movement speed to it)
+
+	// Update is called once per frame
+	void Update () {
+        // Per frame, as the fists move, not scaled by frame time.
+        if (Input.GetKey("a")) //Left
+        {
+            transform.position = new Vector3(transform.position.x - speed, transform.position.y, transform.position.z);
+        }
+        if (Input.GetKey("d")) //Right
+        {
+            transform.position = new Vector3(transform.position.x + speed, transform.position.y, transform.position.z);
+        }
+	}
+}
