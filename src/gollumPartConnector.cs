@@ -135,10 +135,6 @@ public class gollumPartConnector : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        //Gets dmg1 stage trigger at point number.
-        dmg1Num = gollumHead.GetComponent<playerHP>().hitPoints * 0.66f; //Dmg1 should trigger at 66% of total health
-        dmg2Num = gollumHead.GetComponent<playerHP>().hitPoints * 0.33f; //Dmg2 should trigger at 33% of total health
-
         //Inititalizes letters
         letter1 = gollumName[0];
         letter2 = gollumName[1];
@@ -160,6 +156,10 @@ public class gollumPartConnector : MonoBehaviour {
 
         // Added, not set: with base hit points 250 and a bonus of 10 the gollum starts at 260.
         gollumHead.GetComponent<playerHP>().hitPoints = gollumHead.GetComponent<playerHP>().hitPoints + healthModifier; //Add's the player's health passed from the conversion function with the health allotment anyone would have recieved (making a 10 show as 260 before modified).
+
+        //Gets dmg1 stage trigger at point number.
+        dmg1Num = gollumHead.GetComponent<playerHP>().hitPoints * 0.66f; //Dmg1 should trigger at 66% of total health
+        dmg2Num = gollumHead.GetComponent<playerHP>().hitPoints * 0.33f; //Dmg2 should trigger at 33% of total health
 
         // Stats are pushed only for the exact object names "gollumUp" and "gollumDown"; any other
         // name keeps the arms' inspector values.

@@ -15,7 +15,7 @@ public class playerHP : MonoBehaviour {
 
 	public Text wincondition_txt;
 	// Use this for initialization
-	void OnAwake()
+	void Awake()
 	{
 		wincondition_txt.text = string.Empty;
 	}

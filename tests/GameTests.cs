@@ -51,6 +51,9 @@ public class GameTests
         Assert.Equal("scene 0\nscene 1\n", Play("begin", "click"));
         string output = Play("name up GBCA", "name down QZZA", "click", "frames 1");
         Assert.StartsWith("scene 2\n", output);
+        // The win text, which the scene holds with some text, starts empty.
+        Assert.DoesNotContain("\ntext ", output);
+        Assert.Equal("", Get<Text>("wincondition_txt").text);
         Assert.Contains("gollumUp GBCA fire hp 345 x 0 body gollumFireBodyUp fists 2 2\n", output);
         Assert.Contains("gollumDown QZZA wind hp 225 x 0 body gollumWindBodyDown fists 8 8\n", output);
     }
@@ -112,11 +115,15 @@ public class GameTests
     {
         Fight("AAAA", "ZAZZ"); // The down gollum has 350 hit points; each punch takes 23.
         SpriteRenderer body = Get<SpriteRenderer>("gollumHeadDown");
-        Punch("c", 15);
-        Assert.Equal(5, Get<playerHP>("gollumHeadDown").hitPoints);
+        Punch("c", 5);
+        Assert.Equal(235, Get<playerHP>("gollumHeadDown").hitPoints);
+        Assert.Equal("gollumLightningBodyDown", body.sprite.name);
+        Punch("c", 1); // 212, under 66% of the total
+        Assert.Equal("gollumLightningBodyDownDmg1", body.sprite.name);
+        Punch("c", 5); // 97, under 33%
         Assert.Equal("gollumLightningBodyDownDmg2", body.sprite.name);
         Assert.True(Get<punchStraightDown>("rightArmDown").enabled);
-        Punch("c", 1);
+        Punch("c", 5);
         Assert.Equal("gollumLightningBodyDownDmg3", body.sprite.name);
         Assert.False(Get<punchStraightDown>("rightArmDown").enabled);
         Assert.False(Get<punchStraightDown>("leftArmDown").enabled);
