@@ -31,10 +31,10 @@ public class playerHP : MonoBehaviour {
 	void OnTriggerEnter2D (Collider2D coll){
 		if (gollumFacingUp && hitPoints <= 0) {
 			isDead = true;
-			wincondition_txt.text = string.Empty + gollumDownName + " WINS!\nPRESS SPACEBAR TO RENAME";        }
+			wincondition_txt.text = gollumDownName + " WINS!\nPRESS SPACEBAR TO RENAME";        }
 		if (gollumFacingDown && hitPoints <= 0) {
 			isDead = true;
-			wincondition_txt.text = string.Empty + gollumUpName + " WINS!\nPRESS SPACEBAR TO RENAME";        }	
+			wincondition_txt.text = gollumUpName + " WINS!\nPRESS SPACEBAR TO RENAME";        }	
 	}
 	private void Update()
 	{
